@@ -1,0 +1,14 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Mirrors IInAppPurchaseHandler's two methods with a Fire prefix.
+    /// </summary>
+    internal interface IInAppPurchaseListener
+    {
+        void FireOnInAppPurchaseFinished(IInAppPurchaseResult result);
+
+        bool FireIsValidPurchase(string sku);
+    }
+}
