@@ -27,8 +27,8 @@ public class MainController : MonoBehaviour {
 		print(webCamTexture.width + " " + webCamTexture.height);
 
 		Debug.Log ("Camera devices:");
-		foreach (WebCamDevice current in WebCamTexture.devices)
-			Debug.Log (current.name);
+		foreach (WebCamDevice device in WebCamTexture.devices)
+			Debug.Log (device.name);
 
 		imgCam.texture = webCamTexture;
 		imgCam.material.mainTexture = webCamTexture;
